@@ -1,0 +1,37 @@
+using System;
+using System.Text;
+using System.Windows.Forms;
+
+namespace getMd5Class
+{
+    class getMd5
+    {
+        /// <summary>
+        /// Hashes the UTF-16 little-endian bytes of the text, so the result differs from an MD5 of
+        /// UTF-8 text. Any exception shows a message box and returns null.
+        /// </summary>
+        internal string creatMD5(string strSource)
+        {
+            string strMD5HashString = null;
+            try
+            {
+                int i;
+                byte[] byteOld = new UnicodeEncoding().GetBytes(strSource.ToCharArray());
+                byte[] byteHash = ((System.Security.Cryptography.HashAlgorithm)System.Security.Cryptography.CryptoConfig.CreateFromName("MD5")).ComputeHash(byteOld);
+                StringBuilder sb = new StringBuilder();
+                for (i = 0; i <= byteHash.Length - 1; i++)
+                {
+                    sb.Append(byteHash[i].ToString("x2"));
+                }
+                strMD5HashString = sb.ToString();
+                return strMD5HashString;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "发生异常问题");
+            }
+            return strMD5HashString;
+        }
+    }
+
+}
