@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using readWriteIni;
 using getMd5Class;
@@ -165,7 +166,7 @@ namespace DorveTia
             this.BackColor = raw;
 
             //添加图片背景  
-            String time_image_path = Application.StartupPath + @"\" + @"Background\" + "TimeBackgroundImage";
+            String time_image_path = Path.Combine(Application.StartupPath, "Background", "TimeBackgroundImage");
             if (wIniFiles.ReadString("HealthTips", "checkBoxBackgroundImage", "") == "true")
             {
                 // The file name has no extension. Image.FromFile keeps the file locked while the

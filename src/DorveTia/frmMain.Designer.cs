@@ -60,7 +60,6 @@ namespace DorveTia
             this.StartPosition = FormStartPosition.Manual;
             this.Left = (Screen.PrimaryScreen.Bounds.Width - this.Width) / 2; //设置坐标 居于屏幕顶部最上方
             this.Top = 0;
-            this.ShowInTaskbar = false;
             this.Region = winStudy.GlobalVar.RoundedRegion(this.Size, 2, false, false, false, false);
 
             this.timer1.Enabled = true;
@@ -90,9 +89,9 @@ namespace DorveTia
             this.TopMost = true;
 
             // 读入图片进行皮肤更换
-            string defaultimgpath = Application.StartupPath + "\\Background\\default.jpg";
-            string backgroundimgpath = Application.StartupPath + "\\Background\\backGround";
-            string tempimgpath = Application.StartupPath + "\\Background\\Temp";
+            string defaultimgpath = Path.Combine(Application.StartupPath, "Background", "default.jpg");
+            string backgroundimgpath = Path.Combine(Application.StartupPath, "Background", "backGround");
+            string tempimgpath = Path.Combine(Application.StartupPath, "Background", "Temp");
             if (File.Exists(backgroundimgpath))
             {
                 File.Copy(backgroundimgpath, tempimgpath, true);
@@ -1068,6 +1067,7 @@ namespace DorveTia
             this.Controls.Add(this.btnSearch);
             this.Controls.Add(this.label1);
             this.Name = "frmMain";
+            this.ShowInTaskbar = false;
             this.Text = "DorveTia";
             this.Load += new System.EventHandler(this.frmMain_Load);
             this.MouseHover += new System.EventHandler(this.frmMain_MouseHover);
