@@ -123,13 +123,11 @@ namespace DorveTia
             WindowState = FormWindowState.Minimized;
             backGround();
             Opacity = 0;
-            ShowInTaskbar = false;
             timer2.Enabled = true;
             string eyesMinute = wIniFiles.ReadString("HealthTips", "EyesMinute", "");
                 // EyesMinute must be a whole number of 1 or more; for example, 20 gives 1,200,000
                 // ms. Zero or a non-number throws here.
                 timer2.Interval = 60000 * int.Parse(eyesMinute);
-            this.ShowInTaskbar = false;
             this.TopMost = true;
             this.FormBorderStyle = FormBorderStyle.None;
 
@@ -294,8 +292,8 @@ namespace DorveTia
                this.Left = rect.left;
             }
             }
-            // When checkBoxTimeEyes is "true", the form closes at this tick and reminders stop.
-            if (wIniFiles.ReadString("HealthTips", "checkBoxTimeEyes", "") == "true")
+            // When checkBoxTimeEyes is no longer "true", the form closes at this tick and reminders stop.
+            if (wIniFiles.ReadString("HealthTips", "checkBoxTimeEyes", "") != "true")
             {
                 timer2.Enabled = false;
                 this.Close();
@@ -351,7 +349,6 @@ namespace DorveTia
                 if (_OpacityTemp <= 0.05)
                 {
                     unVisible = true;
-                    Application.ExitThread();//退出线程
                     break;
                 }
             }
@@ -420,6 +417,7 @@ namespace DorveTia
             this.ClientSize = new System.Drawing.Size(441, 96);
             this.Name = "EyesProtector";
             this.Opacity = 0.5;
+            this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "HealthTips";
             this.ResumeLayout(false);

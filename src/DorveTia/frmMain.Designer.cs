@@ -143,7 +143,7 @@ namespace DorveTia
 
             if (!System.IO.Directory.Exists(backupPathPublic)) System.IO.Directory.CreateDirectory(backupPathPublic);
 
-            string adbdatadatPath = Environment.ExpandEnvironmentVariables("%AppData%\\MelrorixExplorer\\") + "\\adbdata.dat ";
+            string adbdatadatPath = Environment.ExpandEnvironmentVariables("%AppData%\\MelrorixExplorer\\") + "\\adbdata.dat";
             string configxmlPath = Environment.ExpandEnvironmentVariables("%AppData%\\MelrorixExplorer\\") + "\\config.xml";
             string configlocalxmlPath = Environment.ExpandEnvironmentVariables("%AppData%\\MelrorixExplorer\\") + "\\configlocal.xml";
             string ContentListPackagePath = Environment.ExpandEnvironmentVariables("%AppData%\\MelrorixExplorer\\") + "\\ContentListPackage";
@@ -157,7 +157,7 @@ namespace DorveTia
             string MiscdbPath = Environment.ExpandEnvironmentVariables("%AppData%\\MelrorixExplorer\\") + "\\Misc.db";
             string uhistorydbPath = Environment.ExpandEnvironmentVariables("%AppData%\\MelrorixExplorer\\") + "\\uhistory.db";
 
-            string adbdatadat1 = backupPathPublic + "\\adbdata.dat ";
+            string adbdatadat1 = backupPathPublic + "\\adbdata.dat";
             string configxml1 = backupPathPublic + "\\config.xml";
             string configlocalxml1 = backupPathPublic + "\\configlocal.xml";
             string ContentListPackage1 = backupPathPublic + "\\ContentListPackage";
@@ -203,7 +203,7 @@ namespace DorveTia
 
             if (!System.IO.Directory.Exists(backupPathPrivate)) System.IO.Directory.CreateDirectory(backupPathPrivate);
 
-            string adbdatadatPath = Environment.ExpandEnvironmentVariables("%AppData%\\MelrorixExplorer\\") + userName + "\\adbdata.dat ";
+            string adbdatadatPath = Environment.ExpandEnvironmentVariables("%AppData%\\MelrorixExplorer\\") + userName + "\\adbdata.dat";
             string configxmlPath = Environment.ExpandEnvironmentVariables("%AppData%\\MelrorixExplorer\\") + userName + "\\config.xml";
             string configlocalxmlPath = Environment.ExpandEnvironmentVariables("%AppData%\\MelrorixExplorer\\") + userName + "\\configlocal.xml";
             string ContentListPackagePath = Environment.ExpandEnvironmentVariables("%AppData%\\MelrorixExplorer\\") + userName + "\\ContentListPackage";
@@ -217,7 +217,7 @@ namespace DorveTia
             string MiscdbPath = Environment.ExpandEnvironmentVariables("%AppData%\\MelrorixExplorer\\") + userName + "\\Misc.db";
             string uhistorydbPath = Environment.ExpandEnvironmentVariables("%AppData%\\MelrorixExplorer\\") + userName + "\\uhistory.db";
 
-            string adbdatadat1 = backupPathPrivate + "\\adbdata.dat ";
+            string adbdatadat1 = backupPathPrivate + "\\adbdata.dat";
             string configxml1 = backupPathPrivate + "\\config.xml";
             string configlocalxml1 = backupPathPrivate + "\\configlocal.xml";
             string ContentListPackage1 = backupPathPrivate + "\\ContentListPackage";

@@ -215,9 +215,6 @@ namespace DorveTia
             isEnd = false;
             Thread.Sleep(15000);
             isEnd = true;
-            // ExitThread is called from the background thread once the 15 seconds are up, while
-            // the UI timer may still be fading the window.
-            Application.ExitThread();
         }
         private void timer1_Tick(object sender, EventArgs e)
         {
