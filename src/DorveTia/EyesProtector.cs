@@ -305,12 +305,13 @@ namespace DorveTia
             // Start nearly invisible and enable timer1 before showing, because the fade thread
             // begins from the current Opacity.
             this.Opacity = 0.05f;
-            WindowState = FormWindowState.Maximized;
             this.BackgroundImage = null;
             timer1.Enabled = true;
             backGround();
             unVisible = false;
             this.Visible = true;
+            // Maximised once shown: under Mono a hidden window does not take the state.
+            WindowState = FormWindowState.Maximized;
             System.Threading.Thread th1 = new System.Threading.Thread(OpacityTemp);
             th1.Start();
         }

@@ -697,6 +697,7 @@ namespace DorveTia
             labelIp.Text = getip();
         }
 
+        int timePointMinute = -1;                                      // timerNow在第0秒内触发多次，每个整点、半点只弹出一次
         private void timerNow_Tick(object sender, EventArgs e)
         {
             DateTime datenow = DateTime.Now;
@@ -704,8 +705,9 @@ namespace DorveTia
             labeltime.Text = strdatenow;
 
             frmTimePoint frmTimePoint;
-            if ((datenow.Minute == 0 || datenow.Minute == 30) && datenow.Second == 0)
+            if ((datenow.Minute == 0 || datenow.Minute == 30) && datenow.Second == 0 && timePointMinute != datenow.Minute)
             {
+                timePointMinute = datenow.Minute;
                 if (wIniFiles.ReadString("HealthTips", "TimePointTwo", "") == "true")
                 {
                     frmTimePoint = new frmTimePoint();
