@@ -25,10 +25,8 @@ public class EyesProtectorTests : TestHost
     [Fact]
     public void Reminder_ClosesAtItsTick_WhenTheSettingIsOff()
     {
-        using (EyesProtector eyes = new EyesProtector())
+        using (EyesProtector eyes = Show(new EyesProtector()))
         {
-            eyes.Show();
-            Application.DoEvents();
             Call(eyes, "timer2_Tick", null, EventArgs.Empty);
             Assert.True(eyes.IsDisposed);
         }

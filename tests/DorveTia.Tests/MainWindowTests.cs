@@ -8,18 +8,10 @@ using Xunit;
 
 public class MainWindowTests : TestHost
 {
-    private static frmMain Start()
-    {
-        frmMain form = new frmMain();
-        form.Show();
-        Application.DoEvents();
-        return form;
-    }
-
     [Fact]
     public void Load_PutsTheBarAtTheTopCentre_WithTheDefaultSkin()
     {
-        using (frmMain form = Start())
+        using (frmMain form = Show(new frmMain()))
         {
             Assert.Equal((Screen.PrimaryScreen.Bounds.Width - form.Width) / 2, form.Left);
             Assert.Equal(0, form.Top);
@@ -49,7 +41,7 @@ public class MainWindowTests : TestHost
         }
         try
         {
-            using (frmMain form = Start())
+            using (frmMain form = Show(new frmMain()))
             {
                 // Centred at its own size, the picture's blue top-left corner lies 50 and 14 pixels before the middle.
                 Bitmap skin = (Bitmap)frmMain.Image;
@@ -69,7 +61,7 @@ public class MainWindowTests : TestHost
     [Fact]
     public void Tray_HidesTheBar_AndADoubleClickShowsItAgain()
     {
-        using (frmMain form = Start())
+        using (frmMain form = Show(new frmMain()))
         {
             Call(form, "lblMin_Click", null, EventArgs.Empty);
             Assert.False(form.Visible);
@@ -91,7 +83,7 @@ public class MainWindowTests : TestHost
     [Fact]
     public void LeftButtonDrag_CallsTheWindowFunctionsOfUser32()
     {
-        using (frmMain form = Start())
+        using (frmMain form = Show(new frmMain()))
         {
             Call(form, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 10, 10, 0));
         }

@@ -8,18 +8,10 @@ using Xunit;
 
 public class SettingsTests : TestHost
 {
-    private static frmSet Open()
-    {
-        frmSet set = new frmSet();
-        set.Show();
-        Application.DoEvents();
-        return set;
-    }
-
     [Fact]
     public void Ok_WritesTheChangedValues_AndTheDialogShowsThemAgain()
     {
-        using (frmSet set = Open())
+        using (frmSet set = Show(new frmSet()))
         {
             Assert.Equal("Struk", Get<ComboBox>(set, "comboBoxSkin").SelectedItem);
             Assert.True(Get<RadioButton>(set, "radioPublic").Checked);
@@ -34,7 +26,7 @@ public class SettingsTests : TestHost
         Assert.Equal("true", Ini.ReadString("HealthTips", "checkBoxTimeEyes", ""));
         Assert.Equal("true", Ini.ReadString("radioPrivate", "checked", ""));
         Assert.Equal("false", Ini.ReadString("radioPublic", "checked", ""));
-        using (frmSet set = Open())
+        using (frmSet set = Show(new frmSet()))
         {
             Assert.Equal("Zoom", Get<ComboBox>(set, "comboBoxSkin").SelectedItem);
             Assert.Equal(7, Get<NumericUpDown>(set, "EyesMinute").Value);
@@ -47,13 +39,13 @@ public class SettingsTests : TestHost
     public void Ok_StoresTheAccountAsItsMd5_AndKeepsItWhenTheBoxIsLeftEmpty()
     {
         string md5 = BitConverter.ToString(MD5.Create().ComputeHash(Encoding.Unicode.GetBytes("alice"))).Replace("-", "").ToLowerInvariant();
-        using (frmSet set = Open())
+        using (frmSet set = Show(new frmSet()))
         {
             Get<TextBox>(set, "textBoxPassport").Text = "alice";
             Call(set, "buttonOK_Click", null, EventArgs.Empty);
         }
         Assert.Equal(md5, Ini.ReadString("User", "PassportMd", ""));
-        using (frmSet set = Open())
+        using (frmSet set = Show(new frmSet()))
         {
             Call(set, "buttonOK_Click", null, EventArgs.Empty);
         }

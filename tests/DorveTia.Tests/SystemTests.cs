@@ -37,10 +37,8 @@ public class SystemTests : TestHost
     [Fact]
     public void TimeWindow_OpensAtTheBottomRightOfTheWorkingArea()
     {
-        using (frmTimePoint timePoint = new frmTimePoint())
+        using (frmTimePoint timePoint = Show(new frmTimePoint()))
         {
-            timePoint.Show();
-            Application.DoEvents();
             Rectangle area = Screen.PrimaryScreen.WorkingArea;
             Assert.Equal(new Point(area.Right - timePoint.Width, area.Bottom - timePoint.Height), timePoint.Location);
         }

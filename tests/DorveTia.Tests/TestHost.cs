@@ -46,6 +46,14 @@ public abstract class TestHost : IDisposable
         return (T)target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
     }
 
+    /// <summary>Shows the form as the program does, which runs its Load.</summary>
+    protected static T Show<T>(T form) where T : Form
+    {
+        form.Show();
+        Application.DoEvents();
+        return form;
+    }
+
     /// <summary>Pumps the message queue until the condition holds or the time is up.</summary>
     protected static bool WaitFor(Func<bool> condition, int milliseconds)
     {
