@@ -92,10 +92,24 @@ public class MainWindowTests : TestHost
     [Fact]
     public void About_ShowsTheProductNameAndVersion()
     {
-        using (frmAbout about = new frmAbout())
+        string shown = null;
+        Timer close = new Timer { Interval = 200 };
+        close.Tick += delegate
         {
-            Assert.Equal("DorveTia", Get<Label>(about, "labelProductName").Text);
-            Assert.Equal("版本 " + typeof(frmMain).Assembly.GetName().Version, Get<Label>(about, "labelVersion").Text);
+            foreach (Form open in Application.OpenForms)
+            {
+                if (!(open is frmAbout)) continue;
+                shown = Get<Label>(open, "labelProductName").Text + " " + Get<Label>(open, "labelVersion").Text;
+                close.Stop();
+                open.Close();
+                return;
+            }
+        };
+        close.Start();
+        using (frmMain form = new frmMain())
+        {
+            Call(form, "关于本软件ToolStripMenuItem_Click", null, EventArgs.Empty);
         }
+        Assert.Equal("DorveTia 版本 " + typeof(frmMain).Assembly.GetName().Version, shown);
     }
 }
