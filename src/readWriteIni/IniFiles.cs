@@ -11,7 +11,7 @@ namespace readWriteIni
     /// </summary>
     public class IniFiles
     {
-        public string FileName;
+        private readonly string FileName;
 
         public IniFiles(string fileName)
         {
