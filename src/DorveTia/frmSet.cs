@@ -167,8 +167,8 @@ namespace DorveTia
         /// </summary>
         public void customFileBackupAuto()
         {
-            string filePath = wIniFiles.ReadString("CustomBackup", "FilePath", "");
-            if (wIniFiles.ReadString("CustomBackup", "Auto", "") == "true" && File.Exists(filePath))
+            string filePath = read("CustomBackup", "FilePath");
+            if (read("CustomBackup", "Auto") == "true" && File.Exists(filePath))
             {
                 string backupPathCustom = Application.StartupPath + "\\MelrorixBackup\\Custom\\" + DateTime.Now.ToString("yyyy-MM-dd", DateTimeFormatInfo.InvariantInfo) + "\\";
                 try

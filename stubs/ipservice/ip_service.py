@@ -1,12 +1,11 @@
 #!/usr/bin/env python3
 """Stand-in for the public-IP page (http://iframe.ip138.com/city.asp), which this machine cannot reach.
 
-Listens on 127.0.0.1 (a free port, or the one given), prints the port on its first line,
+Listens on a free port of 127.0.0.1, prints the port on its first line,
 and answers every GET, the proxy form with a full URL included, with a page holding
 <center> + the client's address as the socket sees it + </center>.
 """
 import http.server
-import sys
 
 
 class Handler(http.server.BaseHTTPRequestHandler):
@@ -19,6 +18,6 @@ class Handler(http.server.BaseHTTPRequestHandler):
         self.wfile.write(body)
 
 
-server = http.server.HTTPServer(("127.0.0.1", int(sys.argv[1]) if len(sys.argv) > 1 else 0), Handler)
+server = http.server.HTTPServer(("127.0.0.1", 0), Handler)
 print(server.server_address[1], flush=True)
 server.serve_forever()
