@@ -85,7 +85,7 @@ public class MainWindowTests : TestHost
     {
         using (frmMain form = Show(new frmMain()))
         {
-            Call(form, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 10, 10, 0));
+            Assert.Null(Record.Exception(() => Call(form, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 10, 10, 0))));
         }
     }
 
