@@ -88,10 +88,18 @@ namespace DorveTia
         {//设置开机自启动　　
             // The entry goes under HKEY_LOCAL_MACHINE, which needs administrator rights to write;
             // without them it fails and the false result reports it.
-            RegistryKey rk = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
-            if (rk == null)
+            RegistryKey rk;
+            try
             {
-                rk = Registry.LocalMachine.CreateSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run");
+                rk = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
+                if (rk == null)
+                {
+                    rk = Registry.LocalMachine.CreateSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run");
+                }
+            }
+            catch
+            {
+                return false;
             }
             if (started == true)
             {
@@ -102,6 +110,7 @@ namespace DorveTia
                 }
                 catch
                 {
+                    rk.Close();
                     return false;
                 }
             }
@@ -116,6 +125,7 @@ namespace DorveTia
                 }
                 catch
                 {
+                    rk.Close();
                     return false;
                 }
             }
@@ -133,18 +143,20 @@ namespace DorveTia
             {
                 bool flag = false;
                 Microsoft.Win32.RegistryKey software = Microsoft.Win32.Registry.LocalMachine;
-                // Opening the key for writing fails without write access, and any exception here
-                // reports false, as if the entry were absent.
-                Microsoft.Win32.RegistryKey run = software.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
-                foreach (string s in run.GetValueNames())
+                // The key is opened for reading only; any exception here reports false, as if the
+                // entry were absent.
+                using (Microsoft.Win32.RegistryKey run = software.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run"))
                 {
-                    if (s == keyName)
+                    foreach (string s in run.GetValueNames())
                     {
-                        flag = true;
-                        return flag;
+                        if (s == keyName)
+                        {
+                            flag = true;
+                            return flag;
+                        }
                     }
+                    return flag;
                 }
-                return flag;
             }
             catch
             {
