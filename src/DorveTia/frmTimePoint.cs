@@ -71,10 +71,9 @@ namespace DorveTia
         {
             this.TopMost = true;
             uint windowLong = GetWindowLong(this.Handle, GWL_EXSTYLE);
-            // The old extended style is read but not merged, so every other extended style bit is
-            // replaced by just layered and click-through.
+            // Layered and click-through are added to the old extended style, keeping its other bits.
             SetWindowLong(this.Handle, GWL_EXSTYLE,
-                WS_EX_LAYERED | WS_EX_TRANSPARENT);
+                windowLong | WS_EX_LAYERED | WS_EX_TRANSPARENT);
             // Alpha 100 of 255 makes the whole window about 40% opaque; the Opacity assignment
             // afterwards still leaves it click-through.
             SetLayeredWindowAttributes(this.Handle, 0, 100, LWA_ALPHA);
@@ -96,8 +95,8 @@ namespace DorveTia
             StringBuilder shortPath = new StringBuilder(80);
             //将路径转换为短路径格式
             int result = GetShortPathName(path, shortPath, shortPath.Capacity);
-            //转换为短路径
-            string temp = shortPath.ToString();
+            //转换为短路径；转换失败或缓冲区不够时用原路径
+            string temp = result > 0 && result < shortPath.Capacity ? shortPath.ToString() : path;
             // Sound plays only if either chime option is "true" in config.ini.
             if (wIniFiles.ReadString("HealthTips", "checkBoxTimeSound", "") == "true" | wIniFiles.ReadString("HealthTips", "checkBoxTimeHumanSound", "") == "true")
             {
@@ -139,8 +138,9 @@ namespace DorveTia
                 else
                 {
                     // The chime plays only if the hour is before the start value and after the end
-                    // value. Missing or non-numeric config values make int.Parse throw.
-                    if (int.Parse(time) < int.Parse(wIniFiles.ReadString("HealthTips", "comboBoxTimeUnSoundStart", "")) & int.Parse(time) > int.Parse(wIniFiles.ReadString("HealthTips", "comboBoxTimeUnSoundEnd", "")))
+                    // value. Missing values count as the shipped 22 and 7; non-numeric ones make
+                    // int.Parse throw.
+                    if (int.Parse(time) < int.Parse(wIniFiles.ReadString("HealthTips", "comboBoxTimeUnSoundStart", "22")) & int.Parse(time) > int.Parse(wIniFiles.ReadString("HealthTips", "comboBoxTimeUnSoundEnd", "7")))
                     {
                         if (wIniFiles.ReadString("HealthTips", "checkBoxTimeHumanSound", "") == "true")
                         {
@@ -207,6 +207,9 @@ namespace DorveTia
             e.Graphics.DrawString(str, font, whiteBrush, point);
             point.Offset(0, -1);
             e.Graphics.DrawString(str, font, purpleBrush, point);
+            font.Dispose();
+            purpleBrush.Dispose();
+            whiteBrush.Dispose();
             base.OnPaint(e);
         }
         Boolean isEnd;
@@ -221,9 +224,10 @@ namespace DorveTia
             if (isEnd)
             {
                 // The window fades out over one second, then the timer stops so the fade runs only
-                // once.
+                // once, and the form closes.
                 AnimateWindow(this.Handle, 1000, AW_BLEND | AW_HIDE);
                 this.timer1.Enabled = false;
+                this.Close();
             }
         }
     }

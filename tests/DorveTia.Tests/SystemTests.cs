@@ -41,6 +41,8 @@ public class SystemTests : TestHost
         {
             Rectangle area = Screen.PrimaryScreen.WorkingArea;
             Assert.Equal(new Point(area.Right - timePoint.Width, area.Bottom - timePoint.Height), timePoint.Location);
+            // After its 15 seconds the window closes.
+            Assert.True(WaitFor(() => timePoint.IsDisposed, 20000));
         }
     }
 }
