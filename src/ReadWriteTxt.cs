@@ -133,12 +133,12 @@ class ReadWriteTxt
         Array.Resize<string>(ref array, array.Length + 1);
         for (int i = array.Length - 1; i >= 0; i--)
         {
-            array[i] = array[i - 1];
-            if ((i - 1) == index)
+            if (i == index)
             {
-                array[i - 1] = data;
+                array[i] = data;
                 break;
             }
+            array[i] = array[i - 1];
         }
         return array;
     }

@@ -45,4 +45,18 @@ public class SystemTests : TestHost
             Assert.True(WaitFor(() => timePoint.IsDisposed, 20000));
         }
     }
+
+    [Fact]
+    public void WriteTxtAdd_InsertsTheLineAtItsNumber_AlsoAfterTheLastLineAndIntoAnEmptyFile()
+    {
+        string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        File.WriteAllLines(path, new[] { "a", "b" });
+        ReadWriteTxt.writeTxtAdd(path, 2, "x");
+        ReadWriteTxt.writeTxtAdd(path, 4, "z");
+        Assert.Equal(new[] { "a", "x", "b", "z" }, File.ReadAllLines(path));
+        File.WriteAllText(path, "");
+        ReadWriteTxt.writeTxtAdd(path, 1, "first");
+        Assert.Equal(new[] { "first" }, File.ReadAllLines(path));
+        File.Delete(path);
+    }
 }
