@@ -186,8 +186,7 @@ namespace DorveTia
         public void SetPenetrate()
         {
             this.TopMost = true;
-            EyesProtector.GetWindowLong(this.Handle, GWL_EXSTYLE);
-            EyesProtector.SetWindowLong(this.Handle, GWL_EXSTYLE, WS_EX_LAYERED | WS_EX_TRANSPARENT);
+            EyesProtector.SetWindowLong(this.Handle, GWL_EXSTYLE, EyesProtector.GetWindowLong(this.Handle, GWL_EXSTYLE) | WS_EX_LAYERED | WS_EX_TRANSPARENT);
             EyesProtector.SetLayeredWindowAttributes(this.Handle, 0, 20, LWA_ALPHA);
         }
         /// <summary>
@@ -236,6 +235,9 @@ namespace DorveTia
             e.Graphics.DrawString(drawString, drawFont, drawBrush_, point);
             point.Offset(0, -1);
             e.Graphics.DrawString(drawString, drawFont, drawBrush, point);
+            drawFont.Dispose();
+            drawBrush.Dispose();
+            drawBrush_.Dispose();
             base.OnPaint(e);
 
         }
@@ -305,6 +307,7 @@ namespace DorveTia
             // Start nearly invisible and enable timer1 before showing, because the fade thread
             // begins from the current Opacity.
             this.Opacity = 0.05f;
+            if (this.BackgroundImage != null) this.BackgroundImage.Dispose();
             this.BackgroundImage = null;
             timer1.Enabled = true;
             backGround();
