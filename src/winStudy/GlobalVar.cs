@@ -29,7 +29,9 @@ namespace winStudy
                 path.AddLine(0, rSize.Height, 0, rSize.Height);
                 path.AddLine(0, 0, 0, 0);
                 path.CloseAllFigures();
-                return new Region(path);
+                Region rectRegion = new Region(path);
+                path.Dispose();
+                return rectRegion;
             }
 
             //圆弧大小要小于控件的长或高
@@ -94,7 +96,9 @@ namespace winStudy
             // corner.
             path.CloseAllFigures();
 
-            return new Region(path);
+            Region region = new Region(path);
+            path.Dispose();
+            return region;
         }
         #endregion
 
