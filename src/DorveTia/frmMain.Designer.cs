@@ -99,6 +99,7 @@ namespace DorveTia
                 Bitmap copyimg = new Bitmap(img, this.Width, this.Height);
                 pictrueMode pictruemode = new pictrueMode();
                 pictruemode.Image_FillRect(img, copyimg, mode);
+                img.Dispose();
                 frmMain.Image = copyimg;
                 this.Refresh(); 
             }
@@ -108,6 +109,7 @@ namespace DorveTia
                 Bitmap copyimg = new Bitmap(img, this.Width, this.Height);
                 pictrueMode pictruemode = new pictrueMode();
                 pictruemode.Image_FillRect(img, copyimg, mode);
+                img.Dispose();
                 frmMain.Image = copyimg;
                 this.Refresh();
             }
@@ -323,7 +325,7 @@ namespace DorveTia
 
         private void timer1_Tick(object sender, EventArgs e)                // 关闭动画
         {
-            if (this.Top >= 3 || this.Top + this.Height <= 3)
+            if (this.Top >= 3 || this.Top + this.Height > 3)
             {
                 this.Top -= 3;
             }
@@ -616,7 +618,9 @@ namespace DorveTia
 
                 pictrueMode pictruemode = new pictrueMode();
                 pictruemode.Image_FillRect(img,copyimg,mode);
+                img.Dispose();
 
+                if (frmMain.Image != null) frmMain.Image.Dispose();
                 frmMain.Image = copyimg;
                 this.Refresh();
 
@@ -670,31 +674,32 @@ namespace DorveTia
                 String myip = ip.Substring(sharp, end - sharp);
                 readerReply.Close();
                 repStream.Close();
-                timerIp.Interval = 1800000;
                 return myip;
             }
             catch (Exception e)
             {
                 Debug.Print(e.Message);
-                timerIp.Interval = 1800000;
                 return null;
             }
         }
 
         private void timerIp_Tick(object sender, EventArgs e)
         {
+            timerIp.Interval = 1800000;
             Thread ipThreadstr = new Thread(new ThreadStart(ip));
             ipThreadstr.Start();
         }
 
-        private void ip()
+        String publicIp;
+        private void ip()                                              // 网络请求在此线程上，界面不被卡住
         {
+            publicIp = getip();
             this.BeginInvoke(new CrossAppDomainDelegate(frmip));
         }
 
         private void frmip()
         {
-            labelIp.Text = getip();
+            labelIp.Text = publicIp;
         }
 
         int timePointMinute = -1;                                      // timerNow在第0秒内触发多次，每个整点、半点只弹出一次

@@ -15,6 +15,9 @@ public class MainWindowTests : TestHost
         {
             Assert.Equal((Screen.PrimaryScreen.Bounds.Width - form.Width) / 2, form.Left);
             Assert.Equal(0, form.Top);
+            // Then it slides up out of sight, leaving a strip of at most 3 pixels for the mouse.
+            Assert.True(WaitFor(() => !Get<Timer>(form, "timer1").Enabled, 10000));
+            Assert.InRange(form.Top + form.Height, 1, 3);
             // The skin covers the bar (500x128, scaled by the font's size as Windows does).
             Bitmap skin = (Bitmap)frmMain.Image;
             Assert.Equal(form.Size, skin.Size);

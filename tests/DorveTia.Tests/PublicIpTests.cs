@@ -12,6 +12,7 @@ public class PublicIpTests : TestHost
 {
     private readonly IWebProxy proxy = WebRequest.DefaultWebProxy;
     private readonly TcpListener server = new TcpListener(IPAddress.Loopback, 0);
+    private int delay;
 
     public PublicIpTests()
     {
@@ -31,6 +32,7 @@ public class PublicIpTests : TestHost
                 {
                     NetworkStream stream = client.GetStream();
                     new StreamReader(stream).ReadLine();
+                    Thread.Sleep(delay);
                     string address = ((IPEndPoint)client.Client.RemoteEndPoint).Address.ToString();
                     byte[] page = Encoding.ASCII.GetBytes("HTTP/1.0 200 OK\r\nContent-Type: text/html\r\n\r\n<html><center>" + address + "</center></html>");
                     stream.Write(page, 0, page.Length);
@@ -50,13 +52,23 @@ public class PublicIpTests : TestHost
     }
 
     [Fact]
-    public void TimerIp_ShowsTheTextBetweenTheCenterTags()
+    public void TimerIp_ShowsTheTextBetweenTheCenterTags_AndTheWindowAnswersMeanwhile()
     {
+        delay = 1500;
         using (frmMain form = new frmMain())
         {
             form.Show();
             Call(form, "timerIp_Tick", null, EventArgs.Empty);
-            Assert.True(WaitFor(() => Get<Label>(form, "labelIp").Text == "127.0.0.1", 10000));
+            DateTime last = DateTime.Now;
+            TimeSpan longest = TimeSpan.Zero;
+            Assert.True(WaitFor(delegate
+            {
+                if (DateTime.Now - last > longest) longest = DateTime.Now - last;
+                last = DateTime.Now;
+                return Get<Label>(form, "labelIp").Text == "127.0.0.1";
+            }, 10000));
+            Assert.True(longest < TimeSpan.FromMilliseconds(1000), "the window stopped answering for " + longest);
+            Assert.Equal(1800000, Get<System.Windows.Forms.Timer>(form, "timerIp").Interval);
         }
     }
 
