@@ -11,8 +11,10 @@ public class MainWindowTests : TestHost
     [Fact]
     public void Load_PutsTheBarAtTheTopCentre_WithTheDefaultSkin()
     {
-        using (frmMain form = Show(new frmMain()))
+        using (frmMain form = new frmMain())
         {
+            // Show runs Load; no message is handled yet.
+            form.Show();
             Assert.Equal((Screen.PrimaryScreen.Bounds.Width - form.Width) / 2, form.Left);
             Assert.Equal(0, form.Top);
             // Then it slides up out of sight, leaving a strip of at most 3 pixels for the mouse.
