@@ -12,7 +12,6 @@ using readWriteIni;
 
 namespace DorveTia
 {
-    // frmMain.Desinger
     public class frmMain : Form
     {
         public const int WM_SYSCOMMAND = 0x0112;
