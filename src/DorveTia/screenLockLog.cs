@@ -25,8 +25,7 @@ namespace DorveTia
         public void screenLockLogChecked()
         {
            
-            string wSoftwareUpdateData = wIniFiles.ReadString("Systeminfo", "ScreenLockLog", "");
-            if (wSoftwareUpdateData == "true")
+            if (wIniFiles.ReadString("Systeminfo", "ScreenLockLog", "") == "true")
             {
                 SystemEvents.SessionSwitch +=
                new SessionSwitchEventHandler(SystemEvents_SessionSwitch);
