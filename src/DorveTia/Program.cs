@@ -141,7 +141,6 @@ namespace DorveTia
         {
             try
             {
-                bool flag = false;
                 Microsoft.Win32.RegistryKey software = Microsoft.Win32.Registry.LocalMachine;
                 // The key is opened for reading only; any exception here reports false, as if the
                 // entry were absent.
@@ -151,11 +150,10 @@ namespace DorveTia
                     {
                         if (s == keyName)
                         {
-                            flag = true;
-                            return flag;
+                            return true;
                         }
                     }
-                    return flag;
+                    return false;
                 }
             }
             catch

@@ -258,7 +258,6 @@ namespace DorveTia
 
         private void timerBackup_Tick(object sender, EventArgs e)   //timerBackup
         {
-            bool BackupChecked = true;
             string backupPath = Application.StartupPath + "\\MelrorixBackup";
             string userName = wIniFiles.ReadString("User", "PassportMd", "");
             string backupPathPrivate = backupPath + "\\" + userName + "\\" + DateTime.Now.ToString("yyyy-MM-dd", DateTimeFormatInfo.InvariantInfo) + "\\";
@@ -266,7 +265,7 @@ namespace DorveTia
             string radioPrivateChecked = wIniFiles.ReadString("radioPrivate", "checked", "");
             if (radioPrivateChecked == "true")
             {
-                if (Directory.Exists(backupPathPrivate) == BackupChecked)
+                if (Directory.Exists(backupPathPrivate))
                 {
                     timerBackup.Interval = 600000;
                 }
@@ -278,7 +277,7 @@ namespace DorveTia
             }
             else if (wIniFiles.ReadString("radioPublic", "checked", "") == "true")
             {
-                if (Directory.Exists(backupPathPublic) == BackupChecked)
+                if (Directory.Exists(backupPathPublic))
                 {
                     timerBackup.Interval = 600000;
                 }

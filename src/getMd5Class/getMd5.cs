@@ -12,25 +12,22 @@ namespace getMd5Class
         /// </summary>
         internal string creatMD5(string strSource)
         {
-            string strMD5HashString = null;
             try
             {
-                int i;
                 byte[] byteOld = new UnicodeEncoding().GetBytes(strSource.ToCharArray());
                 byte[] byteHash = ((System.Security.Cryptography.HashAlgorithm)System.Security.Cryptography.CryptoConfig.CreateFromName("MD5")).ComputeHash(byteOld);
                 StringBuilder sb = new StringBuilder();
-                for (i = 0; i <= byteHash.Length - 1; i++)
+                for (int i = 0; i <= byteHash.Length - 1; i++)
                 {
                     sb.Append(byteHash[i].ToString("x2"));
                 }
-                strMD5HashString = sb.ToString();
-                return strMD5HashString;
+                return sb.ToString();
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, "发生异常问题");
             }
-            return strMD5HashString;
+            return null;
         }
     }
 
