@@ -133,9 +133,8 @@ namespace DorveTia
 
             // 使窗口分层并让鼠标穿透
             SetWindowLong(this.Handle, GWL_EXSTYLE, GetWindowLong(this.Handle, GWL_EXSTYLE) | WS_EX_LAYERED | WS_EX_TRANSPARENT);
-            // WS_EX_TOOLWINDOW (0x80) is passed as the alpha, which is 128 of 255. SetPenetrate,
-            // called next, sets the alpha to 20.
-            SetLayeredWindowAttributes(this.Handle, 0, WS_EX_TOOLWINDOW, LWA_ALPHA);
+            // Alpha 128 of 255; SetPenetrate, called next, sets the alpha to 20.
+            SetLayeredWindowAttributes(this.Handle, 0, 128, LWA_ALPHA);
             SetPenetrate();
         }
         /// <summary>

@@ -47,7 +47,7 @@ namespace DorveTia
             get
             {
                 CreateParams cp = base.CreateParams;
-                cp.ExStyle |= 32;
+                cp.ExStyle |= EyesProtector.WS_EX_TRANSPARENT;
                 return cp;
             }
         }
