@@ -692,7 +692,7 @@ namespace DorveTia
         private void ip()                                              // 网络请求在此线程上，界面不被卡住
         {
             publicIp = getip();
-            this.BeginInvoke(new CrossAppDomainDelegate(frmip));
+            this.BeginInvoke(new MethodInvoker(frmip));
         }
 
         private void frmip()

@@ -61,7 +61,7 @@ namespace DorveTia
         private static extern uint GetWindowLong(IntPtr hwnd, int nIndex);
         [DllImport("user32", EntryPoint = "SetLayeredWindowAttributes")]
         private static extern int SetLayeredWindowAttributes(IntPtr hwnd, int crKey, int bAlpha, int dwFlags);
-        [DllImport("kernel32.dll ", CharSet = CharSet.Auto)]
+        [DllImport("kernel32.dll", CharSet = CharSet.Auto)]
         public static extern int GetShortPathName(
             [MarshalAs(UnmanagedType.LPTStr)]string path,
             [MarshalAs(UnmanagedType.LPTStr)] StringBuilder shortPath,
